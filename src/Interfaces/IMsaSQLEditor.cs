@@ -1,6 +1,4 @@
 using System;
-using System.Security.AccessControl;
-using Microsoft.Win32;
 using NetOffice.DAOApi;
 using System.Windows.Forms;
 using MsaSQLEditor.EventClasses;

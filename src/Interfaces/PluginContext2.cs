@@ -1,4 +1,3 @@
-using MsaSQLEditor.Interfaces;
 using WeifenLuo.WinFormsUI.Docking;
 using System.Windows.Forms;
 
